@@ -1,3 +1,5 @@
+namespace nordeRen
+{
 internal class bralevoGrid : System.Windows.Forms.DataGridView
 {
     public System.Drawing.ContentAlignment anyRight = System.Drawing.ContentAlignment.BottomRight | System.Drawing.ContentAlignment.MiddleRight | System.Drawing.ContentAlignment.TopRight;
@@ -179,4 +181,5 @@ internal class bralevoGrid : System.Windows.Forms.DataGridView
 
         return withinThis;
     }
+}
 }

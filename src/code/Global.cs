@@ -246,7 +246,7 @@ namespace nordeRen
                 foreach (DataDefinition.LessionsRow r in dataSet1.Lessions)
                 {
                     if (r.RowState != DataRowState.Unchanged)
-                        result.Add(r.ID);
+                        result.Add((Guid)r[dataSet1.Lessions.IDColumn, r.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current]);
                 }
 
                 DataDefinition changes = (DataDefinition)dataSet1.GetChanges();
@@ -309,7 +309,7 @@ namespace nordeRen
             List<Guid> changedLessions = GetChangedLessions(dataSet1);
             foreach (Guid id in changedLessions)
             {
-                DataDefinition.LessionsRow r = dataSet1.Lessions.FindByID(id);
+                DataDefinition.LessionsRow r = dataSet1.Lessions.FindByID(id) ?? (DataDefinition.LessionsRow)dataSet1.Lessions.Select("ID='" + id + "'", "", DataViewRowState.Deleted)[0];
                 if (r.RowState == DataRowState.Deleted)
                 {
                     DeleteLession(r);
@@ -319,6 +319,7 @@ namespace nordeRen
                     SaveLession(r, dataSet1, WorkingPath);
                 }
             }
+            dataSet1.AcceptChanges();
         }
 
         internal static void FillDataSet(DataDefinition dataSet1)

@@ -92,7 +92,6 @@ namespace nordeRen
             // 
             this.lessionsBindingSource.DataMember = "Lessions";
             this.lessionsBindingSource.DataSource = this.dataSet1;
-            this.lessionsBindingSource.Sort = "Name";
             // 
             // dataSet1
             // 
@@ -116,7 +115,6 @@ namespace nordeRen
             // 
             this.boxesBindingSource.DataMember = "Boxes";
             this.boxesBindingSource.DataSource = this.dataSet1;
-            this.boxesBindingSource.Sort = "DisplayNo,ID";
             // 
             // pOverdueBoxes
             // 

@@ -25,6 +25,9 @@ namespace nordeRen
         public Form1()
         {
             this.InitializeComponent();
+            // Mono sortiert eine BindingSource erst, wenn ihre Initialisierung abgeschlossen ist.
+            this.lessionsBindingSource.Sort = "Name";
+            this.boxesBindingSource.Sort = "DisplayNo,ID";
             Global.WorkingPath = Path.Combine(
                 Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
                 "nordeRen");
@@ -624,7 +627,7 @@ namespace nordeRen
         {
             this.pOverdueBoxes.SuspendLayout();
             this.pOverdueBoxes.Controls.Clear();
-            foreach (DataDefinition.BoxesRow bRow in dataSet1.Boxes)
+            foreach (DataDefinition.BoxesRow bRow in dataSet1.Boxes.Select())
             {
                 foreach (DataDefinition.LanguageModesRow lmr in bRow.GetLanguageModesRows())
                 {
@@ -720,6 +723,7 @@ namespace nordeRen
                 {
                     Lession l = new Lession(this, null);
                     l.ShowDialog();
+                    this.initGeneral();
                 }
             }
             else if (e.ClickedItem == this.toolStripButtonQuit)
