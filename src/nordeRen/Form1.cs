@@ -28,6 +28,9 @@ namespace nordeRen
             // Mono sortiert eine BindingSource erst, wenn ihre Initialisierung abgeschlossen ist.
             this.lessionsBindingSource.Sort = "Name";
             this.boxesBindingSource.Sort = "DisplayNo,ID";
+            // Mono meldet Klicks im Überlaufmenü nur dem Menü, nicht toolStrip1
+            if (Type.GetType("Mono.Runtime") != null)
+                this.toolStrip1.OverflowButton.DropDown.ItemClicked += new ToolStripItemClickedEventHandler(this.toolStrip1_ItemClicked);
             Global.WorkingPath = Path.Combine(
                 Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
                 "nordeRen");

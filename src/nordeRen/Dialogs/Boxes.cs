@@ -73,6 +73,8 @@ namespace nordeRen
             int displayNo = row.DisplayNo;
             row.DisplayNo = neighbour.DisplayNo;
             neighbour.DisplayNo = displayNo;
+            // Mono zeigt die neue Reihenfolge erst nach dem Neuaufbau der Liste
+            this.boxesBindingSource.ResetBindings(false);
             this.boxesBindingSource.Position = this.boxesBindingSource.Find("ID", row.ID);
         }
 

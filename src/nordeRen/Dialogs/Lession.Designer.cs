@@ -182,7 +182,6 @@ namespace nordeRen
             this.wordEditControl1.Name = "wordEditControl1";
             this.wordEditControl1.Size = new System.Drawing.Size(480, 77);
             this.wordEditControl1.TabIndex = 8;
-            this.wordEditControl1.Validated += new System.EventHandler(this.wordEditControl1_Validated);
             // 
             // btnNewWord
             // 
@@ -243,7 +242,6 @@ namespace nordeRen
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Lektionen bearbeiten";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Lession_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.lessionsBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.wordsBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvWords)).EndInit();

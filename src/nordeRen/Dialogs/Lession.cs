@@ -21,9 +21,9 @@ namespace nordeRen
             this.wordsBindingSource.DataSource = this.lessionsBindingSource;
             this.lbLessions.DataSource = this.lessionsBindingSource;
             this.dgvWords.DataSource = this.wordsBindingSource;
-            this.wordEditControl1.DataBindings.Add("Lang1Text", this.wordsBindingSource, "Lang1");
-            this.wordEditControl1.DataBindings.Add("Lang2Text", this.wordsBindingSource, "Lang2");
-            this.wordEditControl1.DataBindings.Add("Lang3Text", this.wordsBindingSource, "Lang3");
+            this.wordEditControl1.DataBindings.Add("Lang1Text", this.wordsBindingSource, "Lang1", false, DataSourceUpdateMode.OnPropertyChanged);
+            this.wordEditControl1.DataBindings.Add("Lang2Text", this.wordsBindingSource, "Lang2", false, DataSourceUpdateMode.OnPropertyChanged);
+            this.wordEditControl1.DataBindings.Add("Lang3Text", this.wordsBindingSource, "Lang3", false, DataSourceUpdateMode.OnPropertyChanged);
 
             this.colLang1.HeaderText = Global.bralevoSettings.Lang1;
             this.colLang2.HeaderText = Global.bralevoSettings.Lang2;
@@ -33,14 +33,11 @@ namespace nordeRen
             this.wordEditControl1.Lang2Name = Global.bralevoSettings.Lang2 + ":";
             this.wordEditControl1.Lang3Name = Global.bralevoSettings.Lang3 + ":";
             this.wordEditControl1.Lang3Enabled = Global.bralevoSettings.UseAdditionalLang;
-            if (Global.bralevoSettings.LessionFontSize > 0)
-            {
-                this.dgvWords.Font = new Font(this.dgvWords.Font.FontFamily, (float)Global.bralevoSettings.LessionFontSize);
-            }
+            this.dgvWords.Font = new Font(this.dgvWords.Font.FontFamily, (float)Global.bralevoSettings.LessionFontSize);
 
             if (lession != null)
             {
-                SelectRow(this.lessionsBindingSource, lession.ID);
+                this.lessionsBindingSource.Position = this.lessionsBindingSource.Find("ID", lession.ID);
             }
         }
 
@@ -53,27 +50,6 @@ namespace nordeRen
             }
         }
 
-        private DataDefinition.WordsRow CurrentWord
-        {
-            get
-            {
-                DataRowView view = this.wordsBindingSource.Current as DataRowView;
-                return view == null ? null : (DataDefinition.WordsRow)view.Row;
-            }
-        }
-
-        private static void SelectRow(BindingSource source, Guid id)
-        {
-            for (int i = 0; i < source.Count; i++)
-            {
-                if (id.Equals(((DataRowView)source[i])["ID"]))
-                {
-                    source.Position = i;
-                    return;
-                }
-            }
-        }
-
         private static void DeleteWord(DataDefinition.WordsRow word)
         {
             foreach (DataDefinition.WordModesRow mode in word.GetWordModesRows())
@@ -83,36 +59,12 @@ namespace nordeRen
             word.Delete();
         }
 
-        /// <summary>
-        /// Übernimmt die Texte der Vokabel-Felder in die ausgewählte Vokabel und beendet die Bearbeitung.
-        /// </summary>
-        private void CommitWord()
-        {
-            DataRowView word = this.wordsBindingSource.Current as DataRowView;
-            if (word != null)
-            {
-                SetIfChanged(word, "Lang1", this.wordEditControl1.Lang1Text);
-                SetIfChanged(word, "Lang2", this.wordEditControl1.Lang2Text);
-                SetIfChanged(word, "Lang3", this.wordEditControl1.Lang3Text);
-            }
-            this.wordsBindingSource.EndEdit();
-        }
-
-        private static void SetIfChanged(DataRowView row, string column, string text)
-        {
-            if (row[column].ToString() != text)
-            {
-                row[column] = text;
-            }
-        }
-
         private void btnNewLession_Click(object sender, EventArgs e)
         {
-            this.CommitWord();
             DataDefinition.LessionsRow lession = this.form1.dataSet1.Lessions.NewLessionsRow();
             lession.Name = this.tbName.Text.Trim().Length > 0 ? this.tbName.Text.Trim() : "Neue Lektion";
             this.form1.dataSet1.Lessions.AddLessionsRow(lession);
-            SelectRow(this.lessionsBindingSource, lession.ID);
+            this.lessionsBindingSource.Position = this.lessionsBindingSource.Find("ID", lession.ID);
             if (!(this.wordsBindingSource.List is DataView))
             {
                 // Mono: war die Lektionsliste leer, folgt die Vokabelliste der neuen Lektion nicht von selbst
@@ -124,18 +76,14 @@ namespace nordeRen
 
         private void btnRename_Click(object sender, EventArgs e)
         {
-            this.CommitWord();
-            DataDefinition.LessionsRow lession = this.CurrentLession;
-            if (lession != null && this.tbName.Text.Trim().Length > 0)
+            if (this.CurrentLession != null && this.tbName.Text.Trim().Length > 0)
             {
-                lession.Name = this.tbName.Text.Trim();
-                SelectRow(this.lessionsBindingSource, lession.ID);
+                this.CurrentLession.Name = this.tbName.Text.Trim();
             }
         }
 
         private void btnDeleteLession_Click(object sender, EventArgs e)
         {
-            this.CommitWord();
             DataDefinition.LessionsRow lession = this.CurrentLession;
             if (lession != null)
             {
@@ -149,11 +97,9 @@ namespace nordeRen
 
         private void btnIntoBoxes_Click(object sender, EventArgs e)
         {
-            this.CommitWord();
-            DataDefinition.LessionsRow lession = this.CurrentLession;
-            if (lession != null)
+            if (this.CurrentLession != null)
             {
-                foreach (DataDefinition.WordsRow word in lession.GetWordsRows())
+                foreach (DataDefinition.WordsRow word in this.CurrentLession.GetWordsRows())
                 {
                     foreach (int m in Global.AvailableModes)
                     {
@@ -165,35 +111,22 @@ namespace nordeRen
 
         private void btnNewWord_Click(object sender, EventArgs e)
         {
-            this.CommitWord();
-            DataDefinition.LessionsRow lession = this.CurrentLession;
-            if (lession != null)
+            if (this.CurrentLession != null)
             {
                 DataDefinition.WordsRow word = this.form1.dataSet1.Words.NewWordsRow();
-                word.LessionID = lession.ID;
+                word.LessionID = this.CurrentLession.ID;
                 this.form1.dataSet1.Words.AddWordsRow(word);
-                SelectRow(this.wordsBindingSource, word.ID);
+                this.wordsBindingSource.Position = this.wordsBindingSource.Find("ID", word.ID);
             }
         }
 
         private void btnDeleteWord_Click(object sender, EventArgs e)
         {
-            this.CommitWord();
-            DataDefinition.WordsRow word = this.CurrentWord;
-            if (word != null)
+            DataRowView view = this.wordsBindingSource.Current as DataRowView;
+            if (view != null)
             {
-                DeleteWord(word);
+                DeleteWord((DataDefinition.WordsRow)view.Row);
             }
-        }
-
-        private void wordEditControl1_Validated(object sender, EventArgs e)
-        {
-            this.wordsBindingSource.EndEdit();
-        }
-
-        private void Lession_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            this.CommitWord();
         }
     }
 }
