@@ -26,13 +26,8 @@ namespace nordeRen
 
             foreach (Guid id in changedLessions)
             {
-                DataRow[] rows = dataSet1.Lessions.Select("ID='" + id + "'", "",
-                    DataViewRowState.CurrentRows | DataViewRowState.Deleted);
-                if (rows.Length == 0)
-                {
-                    continue;
-                }
-                DataRow row = rows[0];
+                DataRow row = dataSet1.Lessions.Select("ID='" + id + "'", "",
+                    DataViewRowState.CurrentRows | DataViewRowState.Deleted)[0];
                 bool deleted = row.RowState == DataRowState.Deleted;
                 string name = row["Name", deleted ? DataRowVersion.Original : DataRowVersion.Current].ToString();
                 this.lbChanges.Items.Add(deleted ? name + " (gelöscht)" : name);
