@@ -16,8 +16,8 @@ namespace nordeRen.Tests
                 Harness.Click(boxes, "btnNew");
                 Harness.Click(boxes, "btnNew");
                 Harness.Get<TextBox>(boxes, "tbName").Text = "Fach 3";
-                Harness.Get<NumericUpDown>(boxes, "nudMaxCount").Value = 5;
-                Harness.Get<NumericUpDown>(boxes, "nudDays").Value = 2;
+                Harness.TypeNumber(boxes, "nudMaxCount", "5");
+                Harness.TypeNumber(boxes, "nudDays", "2");
                 Harness.Click(boxes, "btnUp");
                 Harness.Get<ListBox>(boxes, "lbBoxes").SelectedIndex = 2;
                 Harness.Click(boxes, "btnDelete");

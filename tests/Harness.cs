@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -51,6 +52,12 @@ namespace nordeRen.Tests
         internal static void Click(object o, string button)
         {
             Get<Button>(o, button).PerformClick();
+        }
+
+        /// <summary>Types into the number field as a user does, without confirming it.</summary>
+        internal static void TypeNumber(object o, string field, string text)
+        {
+            Get<NumericUpDown>(o, field).Controls.OfType<TextBox>().Single().Text = text;
         }
 
         internal static void Toolbar(Form1 form, string button)

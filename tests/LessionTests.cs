@@ -14,6 +14,7 @@ namespace nordeRen.Tests
         {
             Harness.NewDataFolder();
             Form1 form = Harness.Start();
+            string[] shown = null;
             Harness.Modal<Lession>(() => Harness.Toolbar(form, "toolStripButtonLession"), lession =>
             {
                 Harness.Get<TextBox>(lession, "tbName").Text = "Tiere";
@@ -23,8 +24,11 @@ namespace nordeRen.Tests
                     Harness.Click(lession, "btnNewWord");
                     TypeWord(lession, pair.Split('=')[0], pair.Split('=')[1]);
                 }
+                DataGridView grid = Harness.Get<DataGridView>(lession, "dgvWords");
+                shown = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue + "=" + r.Cells[1].FormattedValue).ToArray();
                 Harness.Click(lession, "btnIntoBoxes");
             });
+            Assert.Equal(new[] { "Hund=gou3", "Katze=mao1", "Fisch=yu2" }, shown);
 
             DataDefinition.LessionsRow tiere = form.dataSet1.Lessions.Single();
             Assert.Equal("Tiere", tiere.Name);

@@ -89,18 +89,27 @@ namespace nordeRen.Tests
         }
 
         [Fact]
-        public void F3InAWordField_FillsTheOtherFieldsFromTheDictionary()
+        public void F3InAWordField_FillsTheOtherFieldsOfTheWordFromTheDictionary()
         {
             string folder = Harness.NewDataFolder();
-            Harness.Start().Dispose();
+            Form1 form = Harness.Start();
             Global.bralevoSettings.DictionaryPath = WriteDictionary(folder);
+            Global.bralevoSettings.AutomaticSave = true;
             Global.LoadDictAsync(null);
-            WordEditControl edit = new WordEditControl();
-            edit.Lang1Text = "Guten";
-            Harness.Call(edit, "langTextBox_KeyUp", Harness.Get<TextBox>(edit, "lang1TextBox"), new KeyEventArgs(Keys.F3));
-            Assert.Equal("Guten", edit.Lang1Text);
-            Assert.Equal("你好", edit.Lang2Text);
-            Assert.Equal("ni3 hao3", edit.Lang3Text);
+            DataDefinition.LessionsRow gruesse = Harness.AddLesson(form, "Grüße", "Guten=", "danke=xie4");
+            Harness.Modal<Lession>(() => Harness.Toolbar(form, "toolStripButtonLession"), lession =>
+            {
+                WordEditControl edit = Harness.Get<WordEditControl>(lession, "wordEditControl1");
+                TextBox lang1 = Harness.Get<TextBox>(edit, "lang1TextBox");
+                lang1.Focus();
+                Harness.Call(edit, "langTextBox_KeyUp", lang1, new KeyEventArgs(Keys.F3));
+                DataGridView grid = Harness.Get<DataGridView>(lession, "dgvWords");
+                grid.Focus();
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+            });
+            DataDefinition.WordsRow guten = gruesse.GetWordsRows()[0];
+            Assert.Equal(new object[] { "Guten", "你好", "ni3 hao3" }, new[] { guten["Lang1"], guten["Lang2"], guten["Lang3"] });
+            form.Dispose();
         }
 
         private static string WriteDictionary(string folder)

@@ -129,7 +129,7 @@ namespace nordeRen.Tests
         public void FilterComparisons_LetThroughWhatMeetsTheNumber()
         {
             FilterControl filter = new FilterControl("Abgefragt", "", FilterMode.timesTested);
-            Harness.Get<NumericUpDown>(filter, "nValue").Value = 2;
+            Harness.TypeNumber(filter, "nValue", "2");
             ComboBox compare = Harness.Get<ComboBox>(filter, "cbCompare");
             compare.SelectedItem = ">=";
             Assert.Equal(new[] { false, true, true }, new[] { 1, 2, 3 }.Select(filter.Matches));

@@ -24,6 +24,8 @@ namespace nordeRen
             this.tbName.DataBindings.Add("Text", this.boxesBindingSource, "Name", false, DataSourceUpdateMode.OnPropertyChanged);
             this.nudMaxCount.DataBindings.Add("Value", this.boxesBindingSource, "MaxCount", false, DataSourceUpdateMode.OnPropertyChanged);
             this.nudDays.DataBindings.Add("Value", this.boxesBindingSource, "Days", false, DataSourceUpdateMode.OnPropertyChanged);
+            this.nudMaxCount.TextChanged += FilterControl.TakeTypedNumber;
+            this.nudDays.TextChanged += FilterControl.TakeTypedNumber;
         }
 
         private DataDefinition.BoxesRow CurrentBox

@@ -182,6 +182,7 @@ namespace nordeRen
             this.wordEditControl1.Name = "wordEditControl1";
             this.wordEditControl1.Size = new System.Drawing.Size(480, 77);
             this.wordEditControl1.TabIndex = 8;
+            this.wordEditControl1.Leave += new System.EventHandler(this.wordEditControl1_Leave);
             // 
             // btnNewWord
             // 

@@ -71,6 +71,9 @@ namespace nordeRen
                 this.wordsBindingSource.DataSource = null;
                 this.wordsBindingSource.DataSource = this.lessionsBindingSource;
                 this.wordsBindingSource.DataMember = "FK_Lessions_Words";
+                // und das Raster findet die Spalten der Vokabeln erst beim erneuten Binden
+                this.dgvWords.DataSource = null;
+                this.dgvWords.DataSource = this.wordsBindingSource;
             }
         }
 
@@ -107,6 +110,16 @@ namespace nordeRen
                     }
                 }
             }
+        }
+
+        private void wordEditControl1_Leave(object sender, EventArgs e)
+        {
+            // Mono übernimmt beim Wechsel der Vokabel die Felder nicht selbst, etwa die, die F3 gefüllt hat
+            foreach (Binding binding in this.wordEditControl1.DataBindings)
+            {
+                binding.WriteValue();
+            }
+            this.wordsBindingSource.EndEdit();
         }
 
         private void btnNewWord_Click(object sender, EventArgs e)

@@ -38,6 +38,18 @@ namespace nordeRen
             this.info = info;
             this.mode = mode;
             this.cbCompare.SelectedIndex = 0;
+            this.nValue.TextChanged += TakeTypedNumber;
+        }
+
+        /// <summary>
+        /// Mono übernimmt eine getippte Zahl nicht immer in Value (etwa eine einzelne Ziffer); hier wird sie übernommen.
+        /// </summary>
+        internal static void TakeTypedNumber(object sender, EventArgs e)
+        {
+            NumericUpDown nud = (NumericUpDown)sender;
+            decimal value;
+            if (decimal.TryParse(nud.Text, out value) && value >= nud.Minimum && value <= nud.Maximum)
+                nud.Value = value;
         }
 
         public bool Active
