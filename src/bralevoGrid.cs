@@ -37,6 +37,7 @@ internal class bralevoGrid : System.Windows.Forms.DataGridView
         {	// achtergrond van de header: Image uit resources
             System.Drawing.Image bg = nordeRen.Properties.Resources.Header;
             TekenAchtergrond(e.Graphics, bg, e.CellBounds, 1);
+            bg.Dispose();
             e.PaintContent(e.CellBounds);
 
             // verbreed header ligne met 1 pixel!!!

@@ -143,6 +143,22 @@ namespace nordeRen.Tests
             Assert.Equal(new[] { "Farben.xml" }, Directory.GetFiles(folder, "*.xml").Select(Path.GetFileName));
         }
 
+        [Fact]
+        public void ALessonThatCannotBeWritten_StaysUnsavedAndIsSavedAtClosing()
+        {
+            string folder = Harness.NewDataFolder();
+            Form1 form = Harness.Start();
+            Harness.AddLesson(form, "Farben", "rot=hong2");
+            Directory.CreateDirectory(Path.Combine(folder, "Farben.xml.tmp"));
+            Assert.Equal("Fehler beim Speichern", Harness.MessageBox(() => Global.SaveDataSet(form.dataSet1)));
+            Assert.True(form.dataSet1.HasChanges());
+
+            Directory.Delete(Path.Combine(folder, "Farben.xml.tmp"), true);
+            Global.bralevoSettings.AutomaticSave = true;
+            form.Close();
+            Assert.Contains("hong2", File.ReadAllText(Path.Combine(folder, "Farben.xml")));
+        }
+
         /// <summary>Types both texts into the word fields, leaving each field as a user does.</summary>
         internal static void TypeWord(Form dialog, string lang1, string lang2)
         {

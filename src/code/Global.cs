@@ -73,7 +73,7 @@ namespace nordeRen
             return result;
         }
 
-        private static void DeleteLession(DataDefinition.LessionsRow r)
+        private static bool DeleteLession(DataDefinition.LessionsRow r)
         {
             String tempPath = r["FilePath", DataRowVersion.Original].ToString();
             if (!string.IsNullOrEmpty(tempPath))
@@ -82,12 +82,20 @@ namespace nordeRen
                 {
                     File.Move(tempPath, Path.Combine(Path.GetDirectoryName(tempPath), Path.GetFileNameWithoutExtension(tempPath) + "_" + DateTime.Now.Ticks.ToString() + ".del"));
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    if (File.Exists(tempPath))
+                    {
+                        MessageBox.Show("Fehler beim Speichern: " + ex.Message, "Fehler beim Speichern", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return false;
+                    }
+                }
                 
             }
+            return true;
         }
 
-        private static void SaveLession(DataDefinition.LessionsRow r, DataDefinition dataSet1, string path)
+        private static bool SaveLession(DataDefinition.LessionsRow r, DataDefinition dataSet1, string path)
         {
             System.Diagnostics.Stopwatch stopwatch = new System.Diagnostics.Stopwatch();
             stopwatch.Start();
@@ -157,9 +165,11 @@ namespace nordeRen
             catch (Exception ex)
             {
                 MessageBox.Show("Fehler beim Speichern: " + ex.Message, "Fehler beim Speichern", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
             stopwatch.Stop();
             Console.Write(stopwatch.Elapsed);
+            return true;
         }
 
         private static string SaveFileName(string filename)
@@ -177,7 +187,7 @@ namespace nordeRen
             return (dataSet1.Boxes.GetChanges() != null || dataSet1.LanguageModes.GetChanges() != null || dataSet1.WordModes.GetChanges() != null);
         }
 
-        private static void SaveBoxes(DataDefinition dataSet1)
+        private static bool SaveBoxes(DataDefinition dataSet1)
         {
             if (BoxesHasChanges(dataSet1))
             {
@@ -232,9 +242,11 @@ namespace nordeRen
                 catch (Exception ex)
                 {
                     MessageBox.Show("Fehler beim Speichern: " + ex.Message, "Fehler beim Speichern", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
                 }
             }
             dataSet1.Boxes.AcceptChanges();
+            return true;
         }
 
         internal static List<Guid> GetChangedLessions(DataDefinition dataSet1)
@@ -304,7 +316,7 @@ namespace nordeRen
 
         internal static void SaveDataSet(DataDefinition dataSet1)
         {
-            SaveBoxes(dataSet1);
+            bool saved = SaveBoxes(dataSet1);
 
             List<Guid> changedLessions = GetChangedLessions(dataSet1);
             foreach (Guid id in changedLessions)
@@ -312,14 +324,15 @@ namespace nordeRen
                 DataDefinition.LessionsRow r = dataSet1.Lessions.FindByID(id) ?? (DataDefinition.LessionsRow)dataSet1.Lessions.Select("ID='" + id + "'", "", DataViewRowState.Deleted)[0];
                 if (r.RowState == DataRowState.Deleted)
                 {
-                    DeleteLession(r);
+                    saved &= DeleteLession(r);
                 }
                 else
                 {
-                    SaveLession(r, dataSet1, WorkingPath);
+                    saved &= SaveLession(r, dataSet1, WorkingPath);
                 }
             }
-            dataSet1.AcceptChanges();
+            if (saved)
+                dataSet1.AcceptChanges();
         }
 
         internal static void FillDataSet(DataDefinition dataSet1)
@@ -735,13 +748,15 @@ namespace nordeRen
                         MessageBox.Show(ex.Message);
                         return;
                     }
-                    StreamReader sr = new StreamReader(bralevoSettings.DictionaryPath, System.Text.Encoding.UTF8, false, ((int)f.Length) - 1);
+                    StreamReader sr = new StreamReader(f, System.Text.Encoding.UTF8, false, ((int)f.Length) - 1);
                     sr.ReadLine();
 
                     s.Start();
                     dictionaryTable.BeginLoadData();
                     while ((input = sr.ReadLine()) != null)
                     {
+                        if (input.IndexOf('[') < 0 || input.IndexOf('/') < 0)
+                            continue;
                         string[] words = input.Split(e, 3);
                         words[2] = input.Split(pron)[1];
                         dictionaryTable.Rows.Add(words[0], words[1], words[2], input.Split(type, 2)[1].Trim('/'));

@@ -167,8 +167,9 @@ namespace nordeRen
                 sf.Trimming = StringTrimming.None;
                 sf.FormatFlags = StringFormatFlags.MeasureTrailingSpaces | StringFormatFlags.NoWrap;
                 SizeF sz = e.Graphics.MeasureString(status, this.Font, dgvResults.Width, sf);
-                e.Graphics.DrawString(status, this.Font, new SolidBrush(SystemColors.ControlText) /*brush aka font color*/,
+                e.Graphics.DrawString(status, this.Font, SystemBrushes.ControlText /*brush aka font color*/,
                     dgvResults.Width/2 - sz.Width/2, (float)(dgvResults.ColumnHeadersHeight+10));
+                sf.Dispose();
             }
         }
 

@@ -771,6 +771,7 @@ namespace nordeRen
                 else
                 {
                     DialogResult dr = s.ShowDialog();
+                    s.Dispose();
                     if (dr == DialogResult.Cancel)
                     {
                         return false;
@@ -803,8 +804,9 @@ namespace nordeRen
 
         private void mainFlowPanel_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.DrawRectangle(new Pen(Global.colorTable.ToolStripBorder),
-                0, 0, this.mainFlowPanel.Width - 1, this.mainFlowPanel.Height - 1);
+            using (Pen pen = new Pen(Global.colorTable.ToolStripBorder))
+                e.Graphics.DrawRectangle(pen,
+                    0, 0, this.mainFlowPanel.Width - 1, this.mainFlowPanel.Height - 1);
         }
 
         private void Form1_ResizeBegin(object sender, EventArgs e)
@@ -844,8 +846,9 @@ namespace nordeRen
 
         private void optionsPanels_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.DrawLine(new Pen(Global.colorTable.ToolStripBorder),
-                ((Panel)sender).Width - 1, 0, 0, 0);
+            using (Pen pen = new Pen(Global.colorTable.ToolStripBorder))
+                e.Graphics.DrawLine(pen,
+                    ((Panel)sender).Width - 1, 0, 0, 0);
         }
 
         private void btnQuickEdit_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -21,7 +21,7 @@ namespace nordeRen
         {
             base.OnPaint(e);
             Graphics g = e.Graphics; 
-            g.DrawRectangle(new Pen(new SolidBrush(Color.DarkGray)), 0, 0, this.Width-1, this.Height - 1);
+            g.DrawRectangle(Pens.DarkGray, 0, 0, this.Width-1, this.Height - 1);
         }
 
         private void LoadLanguages()

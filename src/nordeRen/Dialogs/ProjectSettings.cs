@@ -622,6 +622,7 @@ namespace nordeRen
 			if(!llMore3.Visible)
 			{
 				ls3.Visible = false;
+				llMore3.Text = "mehr";
 			}
 		}
 

@@ -31,7 +31,8 @@ namespace nordeRen
                 TextRenderer.DrawText(e.Graphics, this.Text, this.Font, Point.Empty, Global.colorTable.HeaderLabelTextColor);
                 x = TextRenderer.MeasureText(this.Text, this.Font).Width;
             }
-            e.Graphics.DrawLine(new Pen(Global.colorTable.ToolStripBorder), x, this.Height / 2, this.Width, this.Height / 2);
+            using (Pen pen = new Pen(Global.colorTable.ToolStripBorder))
+                e.Graphics.DrawLine(pen, x, this.Height / 2, this.Width, this.Height / 2);
         }
     }
 }
