@@ -168,7 +168,7 @@ namespace nordeRen
                 sf.FormatFlags = StringFormatFlags.MeasureTrailingSpaces | StringFormatFlags.NoWrap;
                 SizeF sz = e.Graphics.MeasureString(status, this.Font, dgvResults.Width, sf);
                 e.Graphics.DrawString(status, this.Font, SystemBrushes.ControlText /*brush aka font color*/,
-                    dgvResults.Width/2 - sz.Width/2, (float)(dgvResults.ColumnHeadersHeight+10));
+                    dgvResults.Width/2 - sz.Width/2, dgvResults.ColumnHeadersHeight+10);
                 sf.Dispose();
             }
         }

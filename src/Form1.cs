@@ -93,7 +93,7 @@ namespace nordeRen
             }
         }
 
-        void Go(object upperCase)
+        void Go(object state)
         {
             try
             {

@@ -656,9 +656,8 @@ namespace nordeRen
 
             tvBoxes.Nodes.Clear();
 
-            foreach (DataRow bRow1 in dataSet1.Boxes.Select("", "DisplayNo"))
+            foreach (DataDefinition.BoxesRow bRow in dataSet1.Boxes.Select("", "DisplayNo"))
             {
-                DataDefinition.BoxesRow bRow = (DataDefinition.BoxesRow)bRow1;
                 TreeNode n = tvBoxes.Nodes.Add(bRow.ID.ToString(), string.Format("{0}", bRow.Name));
                 foreach (int mode in AvailableModes)
                 {
